@@ -65,9 +65,7 @@ public class MainPrincessAnnaScript : MonoBehaviour {
     /// </summary>
     public void BuyConfirm () { // deces coins, set unlocked to prefs, and set play button active
         // This assumes BuyClick already checked for at least five coins.
-        int coins = PlayerPrefs.GetInt ("Coins");
-        coins = coins - 5;
-        PlayerPrefs.SetInt ("Coins", coins);
+        PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
         PlayerPrefs.SetInt ("MainPrincessAnnaUnlocked", 1);
         BuyButton.SetActive (false);
         PlayButton.SetActive (true);

@@ -94,10 +94,8 @@ public class MainPrincessLauraScript : MonoBehaviour {
     /// </summary>
     public void BuyConfirm () { // deces coins, set unlocked to prefs, and set play button active
         // This assumes BuyClick already checked for at least five coins.
-        int coins = PlayerPrefs.GetInt ("Coins");
         source.PlayOneShot (sound);
-        coins = coins - 5;
-        PlayerPrefs.SetInt ("Coins", coins);
+        PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") - 5);
         PlayerPrefs.SetInt ("MainPrincessLauraUnlocked", 1);
         BuyButton.gameObject.SetActive (false);
         PlayButton.gameObject.SetActive (true);
