@@ -55,9 +55,9 @@ public class MainPrincessAnnaScript : MonoBehaviour {
         // Five or more coins keeps the balance from going negative after BuyConfirm, e.g. 7
         // becomes 2.
         if (PlayerPrefs.GetInt ("Coins") >= 5) {
-            BuyButtonDialog.gameObject.GetComponentInChildren<Dialog> ().Open ();
+            BuyButtonDialog.GetComponentInChildren<Dialog> ().Open ();
         } else {
-            NotEnoughCoinsDialog.gameObject.GetComponentInChildren<Dialog> ().Open ();
+            NotEnoughCoinsDialog.GetComponentInChildren<Dialog> ().Open ();
         }
     }
     /// <summary>

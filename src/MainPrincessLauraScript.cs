@@ -84,9 +84,9 @@ public class MainPrincessLauraScript : MonoBehaviour {
         // Five or more coins keeps the balance from going negative after BuyConfirm, e.g. 7
         // becomes 2.
         if (PlayerPrefs.GetInt ("Coins") >= 5) {
-            BuyButtonDialog.gameObject.GetComponentInChildren<Dialog> ().Open ();
+            BuyButtonDialog.GetComponentInChildren<Dialog> ().Open ();
         } else {
-            NotEnoughCoinsDialog.gameObject.GetComponentInChildren<Dialog> ().Open ();
+            NotEnoughCoinsDialog.GetComponentInChildren<Dialog> ().Open ();
         }
     }
     /// <summary>
@@ -100,6 +100,6 @@ public class MainPrincessLauraScript : MonoBehaviour {
         BuyButton.gameObject.SetActive (false);
         PlayButton.gameObject.SetActive (true);
         // The purchase dialog closes only after the unlock is saved and the buttons are swapped.
-        BuyButtonDialog.gameObject.GetComponentInChildren<Dialog> ().Close ();
+        BuyButtonDialog.GetComponentInChildren<Dialog> ().Close ();
     }
 }

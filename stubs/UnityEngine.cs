@@ -21,8 +21,6 @@ public class GameObject {
     readonly List<Component> components = new List<Component> ();
     /// <summary>Whether it is shown.</summary>
     public bool activeSelf { get; private set; } = true;
-    /// <summary>Itself.</summary>
-    public GameObject gameObject { get { return this; } }
     /// <summary>Shows or hides it.</summary>
     public void SetActive (bool value) { activeSelf = value; }
     /// <summary>Adds a new T.</summary>
